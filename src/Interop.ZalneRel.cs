@@ -6,6 +6,7 @@ namespace ZalneRel
     using System;
     
     
+    [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.CoClassAttribute(typeof(HDVideoClass))]
     [System.Runtime.InteropServices.GuidAttribute("1B563CDC-99D8-4DE6-B858-937BF2C08AD0")]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
@@ -116,6 +117,27 @@ namespace ZalneRel
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IHDVideoEvents_OnPaintEventHandler();
+    
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(IHDVideoEvents), typeof(IHDVideoEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface IHDVideoEvents_Event
+    {
+        event IHDVideoEvents_OnActivateEventHandler OnActivate;
+        
+        event IHDVideoEvents_OnClickEventHandler OnClick;
+        
+        event IHDVideoEvents_OnCreateEventHandler OnCreate;
+        
+        event IHDVideoEvents_OnDblClickEventHandler OnDblClick;
+        
+        event IHDVideoEvents_OnDestroyEventHandler OnDestroy;
+        
+        event IHDVideoEvents_OnDeactivateEventHandler OnDeactivate;
+        
+        event IHDVideoEvents_OnKeyPressEventHandler OnKeyPress;
+        
+        event IHDVideoEvents_OnPaintEventHandler OnPaint;
+    }
     
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(ClassInterfaceType.None)]
@@ -271,6 +293,30 @@ namespace ZalneRel
         [System.Runtime.InteropServices.DispIdAttribute(232)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void license([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Param1);
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event IHDVideoEvents_OnActivateEventHandler OnActivate;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event IHDVideoEvents_OnClickEventHandler OnClick;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event IHDVideoEvents_OnCreateEventHandler OnCreate;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event IHDVideoEvents_OnDblClickEventHandler OnDblClick;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event IHDVideoEvents_OnDestroyEventHandler OnDestroy;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event IHDVideoEvents_OnDeactivateEventHandler OnDeactivate;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event IHDVideoEvents_OnKeyPressEventHandler OnKeyPress;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event IHDVideoEvents_OnPaintEventHandler OnPaint;
     }
     
     [System.Runtime.InteropServices.GuidAttribute("1B563CDC-99D8-4DE6-B858-937BF2C08AD0")]
@@ -750,6 +796,78 @@ namespace ZalneRel
             }
         }
 
+        event IHDVideoEvents_OnActivateEventHandler IHDVideoEvents_Event.OnActivate {
+            add {
+                this.add_OnActivate(value);
+            }
+            remove {
+                this.remove_OnActivate(value);
+            }
+        }
+        
+        event IHDVideoEvents_OnClickEventHandler IHDVideoEvents_Event.OnClick {
+            add {
+                this.add_OnClick(value);
+            }
+            remove {
+                this.remove_OnClick(value);
+            }
+        }
+        
+        event IHDVideoEvents_OnCreateEventHandler IHDVideoEvents_Event.OnCreate {
+            add {
+                this.add_OnCreate(value);
+            }
+            remove {
+                this.remove_OnCreate(value);
+            }
+        }
+        
+        event IHDVideoEvents_OnDblClickEventHandler IHDVideoEvents_Event.OnDblClick {
+            add {
+                this.add_OnDblClick(value);
+            }
+            remove {
+                this.remove_OnDblClick(value);
+            }
+        }
+        
+        event IHDVideoEvents_OnDestroyEventHandler IHDVideoEvents_Event.OnDestroy {
+            add {
+                this.add_OnDestroy(value);
+            }
+            remove {
+                this.remove_OnDestroy(value);
+            }
+        }
+        
+        event IHDVideoEvents_OnDeactivateEventHandler IHDVideoEvents_Event.OnDeactivate {
+            add {
+                this.add_OnDeactivate(value);
+            }
+            remove {
+                this.remove_OnDeactivate(value);
+            }
+        }
+        
+        event IHDVideoEvents_OnKeyPressEventHandler IHDVideoEvents_Event.OnKeyPress {
+            add {
+                this.add_OnKeyPress(value);
+            }
+            remove {
+                this.remove_OnKeyPress(value);
+            }
+        }
+        
+        event IHDVideoEvents_OnPaintEventHandler IHDVideoEvents_Event.OnPaint {
+            add {
+                this.add_OnPaint(value);
+            }
+            remove {
+                this.remove_OnPaint(value);
+            }
+        }
+        
         /// <summary>
         /// This only suppresses finalization. Sinks and the connection point are released only
         /// through the remove methods.
