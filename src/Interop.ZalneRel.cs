@@ -387,7 +387,7 @@ namespace ZalneRel
         
         /// <summary>
         /// Null exactly when m_ConnectionPoint is null. Init sets both, and removing the last sink
-        /// clears both.
+        /// or Dispose clears both.
         /// </summary>
         private System.Collections.ArrayList m_aEventSinkHelpers;
         
@@ -869,10 +869,27 @@ namespace ZalneRel
         }
         
         /// <summary>
-        /// This only suppresses finalization. Sinks and the connection point are released only
-        /// through the remove methods.
+        /// Unadvises every sink still attached and releases the connection point, as removing the
+        /// last handler would, then suppresses finalization.
         /// </summary>
         public void Dispose() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    int i = 0;
+                    for (; (i < count); i = (i + 1)) {
+                        IHDVideoEvents_SinkHelper sinkHelper = ((IHDVideoEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
             System.GC.SuppressFinalize(this);
         }
         

@@ -82,6 +82,20 @@ public class EventProviderTests
     }
 
     [Fact]
+    public void DisposingTheProviderUnadvisesEveryAttachedHandler()
+    {
+        IHDVideoEvents_Event events = ComRuntime.EventsOf(this.control);
+        int clicks = 0;
+        events.OnClick += () => clicks = clicks + 1;
+        events.OnPaint += () => clicks = clicks + 1;
+
+        Assert.Throws<PlatformNotSupportedException>(() => ((IDisposable)events).Dispose());
+        this.control.Fire(sink => { sink.OnClick(); sink.OnPaint(); });
+        Assert.Empty(this.control.AdvisedCookies);
+        Assert.Equal(0, clicks);
+    }
+
+    [Fact]
     public void ObjectThatIsNoConnectionPointContainerIsRefused()
     {
         Assert.Throws<InvalidCastException>(() => ComRuntime.EventsOf(new object()));
