@@ -55,9 +55,9 @@ namespace ZalneRel
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.GuidAttribute("7356424B-54F8-4885-B7C6-5BA71A419077")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4096)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IHDVideoEvents
     {
         
@@ -239,7 +239,7 @@ namespace ZalneRel
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("E5C0E01D-DF8E-4C91-BDB8-433E751FB6BA")]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("ZalneRel.IHDVideoEvents\0\0")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(34)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FControl))]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(ClassInterfaceType.None)]
     public class HDVideoClass : IHDVideo, HDVideo, IHDVideoEvents_Event
     {
@@ -320,7 +320,7 @@ namespace ZalneRel
     }
     
     [System.Runtime.InteropServices.GuidAttribute("1B563CDC-99D8-4DE6-B858-937BF2C08AD0")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable))]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IHDVideo
     {
