@@ -904,28 +904,12 @@ namespace ZalneRel
         /// earlier sinks are never carried over.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pICP = null;
-            System.Guid guid = new System.Guid(new byte[] {
-                        75, 
-                        66, 
-                        86, 
-                        115, 
-                        248, 
-                        84, 
-                        133, 
-                        72, 
-                        183, 
-                        198, 
-                        91, 
-                        167, 
-                        26, 
-                        65, 
-                        144, 
-                        119});
-            // The connection point is looked up by the fixed interface id built above. If the
-            // container has none for that id, this call throws and no handler is added.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pICP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pICP));
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
+            System.Guid guid = typeof(IHDVideoEvents).GUID;
+            // The connection point is looked up by the id of IHDVideoEvents. If the container has
+            // none for that id, this call throws and no handler is added.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
     }
