@@ -439,10 +439,7 @@ namespace ZalneRel
                             // because RemoveAt shifts the later entries and count is now stale.
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                            // Other sinks are still advised, so the connection point must stay.
-                            if ((count > 1)) {
-                            }
-                            else {
+                            if ((count == 1)) {
                                 // The last sink is gone, so the COM reference is released. Both
                                 // fields are nulled so the next add goes through Init again.
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -497,9 +494,7 @@ namespace ZalneRel
                                     && sinkHelper.m_OnClickDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                            if ((count > 1)) {
-                            }
-                            else {
+                            if ((count == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -544,9 +539,7 @@ namespace ZalneRel
                                     && sinkHelper.m_OnCreateDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                            if ((count > 1)) {
-                            }
-                            else {
+                            if ((count == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -591,9 +584,7 @@ namespace ZalneRel
                                     && sinkHelper.m_OnDblClickDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                            if ((count > 1)) {
-                            }
-                            else {
+                            if ((count == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -638,9 +629,7 @@ namespace ZalneRel
                                     && sinkHelper.m_OnDestroyDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                            if ((count > 1)) {
-                            }
-                            else {
+                            if ((count == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -685,9 +674,7 @@ namespace ZalneRel
                                     && sinkHelper.m_OnDeactivateDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                            if ((count > 1)) {
-                            }
-                            else {
+                            if ((count == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -732,9 +719,7 @@ namespace ZalneRel
                                     && sinkHelper.m_OnKeyPressDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                            if ((count > 1)) {
-                            }
-                            else {
+                            if ((count == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -779,9 +764,7 @@ namespace ZalneRel
                                     && sinkHelper.m_OnPaintDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                            if ((count > 1)) {
-                            }
-                            else {
+                            if ((count == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
